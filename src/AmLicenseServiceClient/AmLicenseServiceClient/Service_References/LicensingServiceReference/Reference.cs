@@ -129,6 +129,7 @@ namespace BraviDor.Services.Clients.LicensingServiceClient.LicensingServiceRefer
         public LicensingServiceClient() {
         }
         
+#if NETFRAMEWORK
         public LicensingServiceClient(string endpointConfigurationName) : 
                 base(endpointConfigurationName) {
         }
@@ -141,6 +142,7 @@ namespace BraviDor.Services.Clients.LicensingServiceClient.LicensingServiceRefer
                 base(endpointConfigurationName, remoteAddress) {
         }
         
+#endif
         public LicensingServiceClient(System.ServiceModel.Channels.Binding binding, System.ServiceModel.EndpointAddress remoteAddress) : 
                 base(binding, remoteAddress) {
         }

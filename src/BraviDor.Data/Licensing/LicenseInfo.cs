@@ -1,0 +1,9 @@
+using System.Runtime.Serialization;
+
+namespace BraviDor.Data.Licensing
+{
+	[DataContract]
+	public class LicenseInfo
+	{
+	}
+}

@@ -1,0 +1,8 @@
+namespace BraviDor.Data.Licensing
+{
+	public enum LicenseStatus
+	{
+		NotFound,
+		Invalid
+	}
+}
